@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class AlverenScript : MonoBehaviour 
+{
+	void Start () 
+	{
+		Invoke("LoadLevel",2);
+	}
+	
+	void LoadLevel()
+	{
+		Application.LoadLevel("SplashScreen");
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class NotEnoughXP : MonoBehaviour
+{
+	void Start () 
+	{
+	
+	}
+	
+	void Update () 
+	{
+	
+	}
+}
