@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class MenuTests
@@ -19,17 +20,19 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void MusicPlaysOnceKeepsAcrossMenusAndEndsAtChooseTeam()
+	public void MusicPlaysOnceKeepsAcrossMenusEndsAtChooseTeamAndSoundMutesIt()
 	{
-		var output = Play.Run(ToMenu + "click Help; show; escape; wait 0.1; show; click Sound; show; click Sound; show; click Play; wait 0.1; show");
+		var output = Play.Run(ToMenu + "click Help; show; escape; wait 0.1; show; click Sound; show; click Play; wait 0.1; show; "
+			+ "escape; wait 0.1; click Sound; show; click Play; escape; wait 0.1");
 		var shows = Play.Shows(output);
-		Assert.Single(output.Split("plays Music").Skip(1));
 		Assert.StartsWith("3 Help\nMusic\n", shows[0]);
 		Assert.Single(shows[1].Split("\nMusic\n").Skip(1));
 		Assert.Contains("Sound sprite Button[1]", shows[2]);
-		Assert.Contains("Sound sprite Button[0]", shows[3]);
-		Assert.StartsWith("5 ChooseTeam", shows[4]);
-		Assert.DoesNotContain("Music", shows[4]);
+		Assert.StartsWith("5 ChooseTeam", shows[3]);
+		Assert.DoesNotContain("Music", shows[3]);
+		Assert.Contains("Sound sprite Button[0]", shows[4]);
+		Assert.Equal(new[] { "level 2 MainMenu", "plays Music", "level 3 Help", "level 2 MainMenu", "level 5 ChooseTeam", "level 2 MainMenu",
+			"level 5 ChooseTeam", "level 2 MainMenu", "plays Music" }, Regex.Matches(output, "level [2-5].*|plays Music").Select(m => m.Value));
 	}
 
 	[Fact]
@@ -68,7 +71,7 @@ public class MenuTests
 	{
 		var output = Play.Run(ToMenu + "click Help; escape; click AboutUs; escape; escape; show; escape; show");
 		Assert.Equal(new[] { "level 0 Alveren", "level 1 SplashScreen", "level 2 MainMenu", "level 3 Help", "level 2 MainMenu",
-			"level 4 About", "level 2 MainMenu", "scene 2 MainMenu", "Quit" }, Play.Path(output));
+			"level 4 About", "level 2 MainMenu", "scene 2 MainMenu", "Quit" }, Play.Trail(output));
 		Assert.Contains("Exit trigger Exit_Count", output);
 	}
 }

@@ -31,7 +31,7 @@ static class Play
 	}
 
 	// The lines that tell where the game went: levels loaded, `show` headers, Quit.
-	public static string[] Path(string output)
+	public static string[] Trail(string output)
 	{
 		return output.Split('\n').Where(l => l.StartsWith("level ") || l.StartsWith("scene ") || l == "Quit").ToArray();
 	}

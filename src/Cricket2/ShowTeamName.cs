@@ -26,6 +26,7 @@ public class ShowTeamName : MonoBehaviour
 		PlayerName.GetComponent<SpriteRenderer>().sprite = TeamDataBase.GetComponent<SelectTeamFlag>().TeamName[SelectTeamFlag.Index_Player];
 		OpponentFlag.GetComponent<SpriteRenderer>().sprite = TeamDataBase.GetComponent<SelectTeamFlag>().Teamflag[OppTeamArray[SelectTeamFlag.Index_Opp]];
 		OppName.GetComponent<SpriteRenderer>().sprite = TeamDataBase.GetComponent<SelectTeamFlag>().TeamName[OppTeamArray[SelectTeamFlag.Index_Opp]];
+		SelectTeamFlag.Index_Opp = OppTeamArray[SelectTeamFlag.Index_Opp];
 	}
 
 	void Update () 
