@@ -59,6 +59,6 @@ public class TournamentTests
 			Assert.Contains("OppName sprite TeamName[" + opponent + "]\n", board);
 		}
 		Assert.Equal(61, output.Split("level 6 Levels").Length - 1);
-		Assert.EndsWith("level 8 GameScene\n", output);
+		Assert.Equal("level 8 GameScene", Play.Trail(output).Last());
 	}
 }

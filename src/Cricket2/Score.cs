@@ -30,7 +30,7 @@ public class Score : MonoBehaviour
 			int val = Target % 100;
 			int val2 = Target - val - 400;
 			Target = Target - val2;
-			Run = Target-((int)Random.Range((XPButton.currentLevel*2.5f)*SelectOvers.OverSelected,(XPButton.currentLevel*3.5f)*SelectOvers.OverSelected));
+			Run = InitialScore.InitialRun = Target-((int)Random.Range((XPButton.currentLevel*2.5f)*SelectOvers.OverSelected,(XPButton.currentLevel*3.5f)*SelectOvers.OverSelected));
 		}
 	}
 

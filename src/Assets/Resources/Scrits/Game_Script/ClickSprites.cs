@@ -9,7 +9,7 @@ public class ClickSprites : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 	void Update () {
-		MyFunction (0.01f);
+		StartCoroutine (MyFunction (0.01f));
 	}
 	IEnumerator MyFunction (float delay)
 	{
