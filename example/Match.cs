@@ -77,5 +77,35 @@ public static partial class Game
 		score.CenturySound = new AudioClip { name = "CenturySound" };
 		new GameObject("InitialScore").AddComponent<InitialScore>();
 		Obj("Crowd").AddComponent<ClickSprites>().clickImg = Art("clickImg", 4);
+
+		// The result panel: a screen for each result, the XP texts, and the buttons that lead on.
+		var result = Hidden(new GameObject("LoseGame"));
+		var game = result.AddComponent<LoseGame>();
+		game.Lost_KO = Art("Lost_KO", 3);
+		foreach (var field in new[] { "Lose_Object", "Won_Object", "QuaterFinal_Object", "SemiFinal_Object", "Final_Object", "Cup" })
+			typeof(LoseGame).GetField(field).SetValue(game, Child(Hidden(Obj(field, "Untagged", Art(field, 1))), result));
+		Child(Obj("LoseNote", "Untagged", Art("LoseNote", 1)), game.Lose_Object);
+		foreach (var field in new[] { "XP_Lose", "XP_Won", "XP_Quater", "XP_Semi", "XP_Final", "XP_Cup" })
+			typeof(LoseGame).GetField(field).SetValue(game, Child(new GameObject(field), field == "XP_Lose" ? game.Lose_Object : result).AddComponent<TextMesh>());
+		foreach (var (name, tag) in new[] { ("LoseRetry", "Retry"), ("LoseHome", "Home"), ("NextMatch", "NextMatchButton") })
+			Child(Button<LoseButtonEvents>(name, tag, "LoseButtonImg").gameObject, result);
+
+		var hud = new GameObject("HUD").AddComponent<Hide3DText>();
+		hud.Run = texts[0];
+		hud.Over = texts[1];
+		hud.Target = texts[2];
+		hud.NoRun = zones[4].GetComponent<TextMesh>();
+		hud.LiveIcon = Obj("LiveIcon", "Untagged", Art("LiveIcon", 1));
+
+		var pause = Hidden(new GameObject("PauseMenu"));
+		pause.AddComponent<PauseMenu>();
+		foreach (var (name, tag) in new[] { ("PauseRetry", "Retry"), ("PausePlay", "Play"), ("PauseHome", "Home") })
+			Child(Button<PauseEvents>(name, tag, "Button_Img").gameObject, pause);
+	}
+
+	static GameObject Child(GameObject child, GameObject parent)
+	{
+		child.transform.parent = parent.transform;
+		return child;
 	}
 }
