@@ -75,13 +75,14 @@ namespace UnityEngine
 			}
 		}
 
-		// The mouse pressed on the target (on empty ground where it is null) for one frame, released the next.
+		// The mouse pressed on the target (on empty ground, the screen's corner, where it is null) for one frame, released the next.
 		public static void Click(GameObject target)
 		{
-			Vector3 p = target ? target.transform.position : new Vector3(-width / 120f, -height / 120f, 0);
-			Input.mousePosition = target && target.GetComponent<GUITexture>()
-				? new Vector3(p.x * width, p.y * height, 0)
-				: new Vector3(p.x * 60 + width / 2, p.y * 60 + height / 2, 0);
+			Vector3 p = target ? target.transform.position : new Vector3(0, 0, 0);
+			if (target && target.GetComponent<GUITexture>())
+				Input.mousePosition = new Vector3(p.x * width, p.y * height, 0);
+			else
+				Input.mousePosition = target ? new Vector3(p.x * 60 + width / 2, p.y * 60 + height / 2, 0) : p;
 			Input.mouseDown = true;
 			Step(() => SendTo(target, "OnMouseDown"));
 			Step(() => SendTo(target, "OnMouseUp"));
@@ -93,11 +94,12 @@ namespace UnityEngine
 			Step();
 		}
 
-		// What the physics engine reports when a and b meet: a trigger where either collider is one, else a collision.
+		// What the physics engine reports when a and b meet: a trigger where either collider is one, else a collision;
+		// nothing where either has no collider or has it off.
 		public static void Touch(GameObject a, GameObject b)
 		{
 			Collider2D ca = a.GetComponent<Collider2D>(), cb = b.GetComponent<Collider2D>();
-			if (ca.enabled && cb.enabled)
+			if (ca && cb && ca.enabled && cb.enabled)
 				Step(() =>
 				{
 					bool trigger = ca.isTrigger || cb.isTrigger;
