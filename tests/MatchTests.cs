@@ -23,7 +23,7 @@ public class MatchTests
 	public void InningsBowlsEveryFourSecondsAndScoresWhereTheHitBallGoes()
 	{
 		var output = Play.Run(ToMatch("50_Overs", 1) + "show; wait 1; touch Ball Bat; touch Ball Six; show; tap; touch Ball Bat; touch Ball Six; show; "
-			+ "wait 4; touch Ball Stump; show; wait 4; tap; touch Ball Bat; touch Ball NoRun; show; wait 1.1; show");
+			+ "wait 4; touch Ball Stump; show; wait 4; tap; touch Ball Bat; touch Ball NoRun; show; wait 1.1; show; touch FakeBall Pitch; wait 1; show");
 		var shows = Play.Shows(output);
 		int target = Number(shows[0], "Target.* text \"(\\d+)\""), run = Number(shows[0], "Run.* text \"(\\d+) /"), wickets = Number(shows[0], "/ (\\d)\"");
 		Assert.Contains("Total_Team[4](Clone)", shows[0]);
@@ -42,6 +42,7 @@ public class MatchTests
 		Assert.Contains(NoRun + " text \"No Run\" trigger NoRun", shows[4]);
 		Assert.Contains(NoRun + " text \"Need " + (target - run - 6) + " Runs From 57 Balls\"", shows[5]);
 		Assert.Matches("Crowd sprite clickImg\\[[0-3]\\]", shows[5]);
+		Assert.Contains("HitPoint at (8.92, -3.47, 0) sprite BallHitImg[3]", shows[6]);
 		Assert.Equal(new[] { "plays BatHitSound", "plays BoundrySound", "plays BowledSound", "plays BatHitSound" }, Regex.Matches(output, "plays \\w+").Select(m => m.Value).Skip(1));
 	}
 
