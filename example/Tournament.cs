@@ -22,10 +22,10 @@ public static partial class Game
 		Teams(Obj("PlayerFlag"), Obj("PlayerName"));
 		Button<AroowOperation>("NextPlayer", "NextPlayerButton", "ArrowSprite");
 		Button<AroowOperation>("PrevPlayer", "prevPlayerButton", "ArrowSprite");
-		var overs = new[] { "10_Overs", "15_Overs", "25_Overs", "50_Overs" }.Select(tag => Button<SelectOvers>(tag, tag, "Overs_Sprite")).ToArray();
-		overs[2].GetComponent<SpriteRenderer>().sprite = overs[2].Overs_Sprite[1];
-		Button<ArrowOvers>("NextOver", "NextOverButton", "ArrowSprite").OversObjects = overs.Select(o => o.gameObject).ToArray();
-		Button<ArrowOvers>("PrevOver", "PrevOverButon", "ArrowSprite").OversObjects = overs.Select(o => o.gameObject).ToArray();
+		var overs = new[] { "10_Overs", "15_Overs", "25_Overs", "50_Overs" }.Select(tag => Button<SelectOvers>(tag, tag, "Overs_Sprite").gameObject).ToArray();
+		overs[2].GetComponent<SpriteRenderer>().sprite = overs[2].GetComponent<SelectOvers>().Overs_Sprite[1];
+		Button<ArrowOvers>("NextOver", "NextOverButton", "ArrowSprite").OversObjects = overs;
+		Button<ArrowOvers>("PrevOver", "PrevOverButon", "ArrowSprite").OversObjects = overs;
 		Button<PlayButton>("Play", "PlayButton", "playButton");
 		Back();
 	}

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -49,8 +48,7 @@ public class MatchTests
 	[Fact]
 	public void FiftySoundPlaysOnceFiftyRunsAreScored()
 	{
-		var folder = Directory.CreateTempSubdirectory("cricket").FullName;
-		File.WriteAllText(Path.Combine(folder, "PlayerPrefs.txt"), "XP_Count=20\n");
+		var folder = Play.Folder("XP_Count=20\n");
 		var output = Play.Run(ToMatch("50_Overs", 3) + "wait 1; " + string.Concat(Enumerable.Repeat("tap; touch Ball Bat; touch Ball Six; wait 1; ", 50)), folder);
 		var sounds = Regex.Matches(output, "plays (Boundry|Century)Sound").Select(m => m.Groups[1].Value).ToArray();
 		Assert.Equal(Enumerable.Repeat("Boundry", 9).Append("Century"), sounds.Take(10));

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -38,7 +37,7 @@ public class MenuTests
 	[Fact]
 	public void OfflinePlayIsAllowedThreeTimesAcrossRestartsThenOnlyOk()
 	{
-		var folder = Directory.CreateTempSubdirectory("cricket").FullName;
+		var folder = Play.Folder();
 		for (int left = 3; left > 0; left--)
 		{
 			var shows = Play.Shows(Play.Run(ToMenu + "show; click Allow; show; click Help; escape; show", folder));

@@ -11,7 +11,7 @@ static class Play
 	{
 		var start = new ProcessStartInfo("dotnet", typeof(Game).Assembly.Location)
 		{
-			WorkingDirectory = folder ?? Directory.CreateTempSubdirectory("cricket").FullName,
+			WorkingDirectory = folder ?? Folder(),
 			RedirectStandardInput = true,
 			RedirectStandardOutput = true,
 		};
@@ -22,6 +22,14 @@ static class Play
 		game.WaitForExit();
 		Assert.DoesNotContain("Exception", output);
 		return output;
+	}
+
+	// A new folder to play in, with what the game saved before (PlayerPrefs "key=value" lines), if any.
+	public static string Folder(string saved = "")
+	{
+		var folder = Directory.CreateTempSubdirectory("cricket").FullName;
+		File.WriteAllText(Path.Combine(folder, "PlayerPrefs.txt"), saved);
+		return folder;
 	}
 
 	// What each `show` listed, in order.

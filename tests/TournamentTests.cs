@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -30,8 +29,7 @@ public class TournamentTests
 	[Fact]
 	public void LevelsOpenByXpAndLockedOnesTriggerNoXp()
 	{
-		var folder = Directory.CreateTempSubdirectory("cricket").FullName;
-		File.WriteAllText(Path.Combine(folder, "PlayerPrefs.txt"), "XP_Count=10\n");
+		var folder = Play.Folder("XP_Count=10\n");
 		var output = Play.Run(ToLevels + "show; click Level3; show; click Level2; wait 0.1; show; escape; escape; show", folder);
 		var shows = Play.Shows(output);
 		Assert.Contains("XP text \"10\"\nNoXP\n", shows[0]);
