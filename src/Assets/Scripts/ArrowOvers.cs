@@ -37,7 +37,7 @@ public class ArrowOvers : MonoBehaviour {
 			{
 				SelectOvers.OverIndex++;
 				SelectOvers.gameobjectFlag[SelectOvers.OverIndex]=true;
-				OversObjects[SelectOvers.OverIndex].GetComponent<SelectOvers>().MouSeClick();
+				OversObjects[SelectOvers.OverIndex].GetComponent<SelectOvers>().MouseClick();
 			}
 
 		
@@ -52,7 +52,7 @@ public class ArrowOvers : MonoBehaviour {
 			{
 				SelectOvers.OverIndex--;
 				SelectOvers.gameobjectFlag[SelectOvers.OverIndex]=true;
-				OversObjects[SelectOvers.OverIndex].GetComponent<SelectOvers>().MouSeClick();
+				OversObjects[SelectOvers.OverIndex].GetComponent<SelectOvers>().MouseClick();
 			}
 
 

@@ -3,7 +3,7 @@ using UnityEngine;
 public class Ball : MonoBehaviour {
 
 	public static bool throwBall=true;
-	Vector3 ballIntialPos; 
+	Vector3 ballInitialPos; 
 	public PhysicsMaterial2D[] Bounce;
 	public static Vector2 Force_Type_1;
 	public static int BallForce;
@@ -14,7 +14,7 @@ public class Ball : MonoBehaviour {
 		throwBall = true;
 
 
-		ballIntialPos = new Vector3(8.92f, 0.2f, 0);
+		ballInitialPos = new Vector3(8.92f, 0.2f, 0);
 		Force_Type_1 =new Vector2(1f,UnityEngine.Random.Range(0,-0.03f));
 
 		BallForce = UnityEngine.Random.Range (600, 700);		
@@ -23,7 +23,7 @@ public class Ball : MonoBehaviour {
 		Boundries.boundryFlag = false;
 		Stump.Bowled = false;
 		Pitch.pitchHit = false;
-		Invoke ("ResetPOsition", 3);
+		Invoke ("ResetPosition", 3);
 		Invoke ("Throw", 1);
 
 	}
@@ -57,7 +57,7 @@ public class Ball : MonoBehaviour {
 		}
 	}
 	
-	void ResetPOsition()
+	void ResetPosition()
 	{
 	}
 		
@@ -69,7 +69,7 @@ public class Ball : MonoBehaviour {
 					Pitch.pitchHit = false;
 					rigidbody2D.velocity = Vector2.zero;
 					rigidbody2D.angularVelocity = 0;
-					rigidbody2D.position = ballIntialPos;
+					rigidbody2D.position = ballInitialPos;
 					rigidbody2D.rotation = 0f;
 		if (BallForce >= 600 && BallForce <= 700) {
 					rigidbody2D.AddForce (-Force_Type_1 * BallForce);

@@ -3,7 +3,7 @@ using UnityEngine;
 public class FakeBall : MonoBehaviour {
 
 
-	Vector3 ballIntialPos; 
+	Vector3 ballInitialPos; 
 	public GameObject BallHitPoint;
 	bool Hit;
 	public Sprite[] BallHitImg;
@@ -12,7 +12,7 @@ public class FakeBall : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		ballIntialPos = new Vector3(8.92f, 0.2f, 0);
+		ballInitialPos = new Vector3(8.92f, 0.2f, 0);
 
 		FakeThrow ();
 	}
@@ -40,7 +40,7 @@ public class FakeBall : MonoBehaviour {
 	{
 		rigidbody2D.velocity = Vector2.zero;
 		rigidbody2D.angularVelocity = 0;
-		rigidbody2D.position = ballIntialPos;
+		rigidbody2D.position = ballInitialPos;
 		rigidbody2D.rotation = 0f;
 		if (Ball.BallForce >= 800 && Ball.BallForce <= 850) {
 			rigidbody2D.AddForce (-Ball.Force_Type_1 * Ball.BallForce);

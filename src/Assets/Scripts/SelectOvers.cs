@@ -20,10 +20,10 @@ public class SelectOvers : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		MouSeClick();
+		MouseClick();
 	}
 
-	public void MouSeClick()
+	public void MouseClick()
 	{
 		if(gameObject.tag=="10_Overs" || gameobjectFlag[0])
 		{
