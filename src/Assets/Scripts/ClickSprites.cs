@@ -9,9 +9,9 @@ public class ClickSprites : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 	void Update () {
-		StartCoroutine (MyFunction (0.01f));
+		StartCoroutine (ShowRandomClickImg (0.01f));
 	}
-	IEnumerator MyFunction (float delay)
+	IEnumerator ShowRandomClickImg (float delay)
 	{
 			yield return new WaitForSeconds (delay);
 			gameObject.GetComponent<SpriteRenderer>().sprite=clickImg[Random.Range(0,4)];

@@ -29,12 +29,12 @@ public class LastOverData : MonoBehaviour {
 
 		Invoke ("MatchContinue", 3);
 
-		Invoke ("_1",0.41f);
-		Invoke ("_2",0.82f);
-		Invoke ("_3",1.23f);
-		Invoke ("_4",1.64f);
-		Invoke ("_5",2.05f);
-		Invoke ("_6",2.46f);
+		Invoke ("ShowBall1",0.41f);
+		Invoke ("ShowBall2",0.82f);
+		Invoke ("ShowBall3",1.23f);
+		Invoke ("ShowBall4",1.64f);
+		Invoke ("ShowBall5",2.05f);
+		Invoke ("ShowBall6",2.46f);
 	}
 
 	void MatchContinue()
@@ -46,37 +46,37 @@ public class LastOverData : MonoBehaviour {
 		
 	}
 
-	void _1()
+	void ShowBall1()
 	{
 		BallDetailes [0].GetComponent<SpriteRenderer> ().enabled = true;
 		BallDetailes [0].GetComponent<Animator> ().SetTrigger ("BallOver");
 	}
 	
-	void _2()
+	void ShowBall2()
 	{
 		BallDetailes [1].GetComponent<SpriteRenderer> ().enabled = true;
 		BallDetailes [1].GetComponent<Animator>().SetTrigger("BallOver");
 	}
 
-	void _3()
+	void ShowBall3()
 	{
 		BallDetailes [2].GetComponent<SpriteRenderer> ().enabled = true;
 		BallDetailes [2].GetComponent<Animator>().SetTrigger("BallOver");
 	}
 
-	void _4()
+	void ShowBall4()
 	{
 		BallDetailes [3].GetComponent<SpriteRenderer> ().enabled = true;
 		BallDetailes [3].GetComponent<Animator>().SetTrigger("BallOver");
 	}
 
-	void _5()
+	void ShowBall5()
 	{
 		BallDetailes [4].GetComponent<SpriteRenderer> ().enabled = true;
 		BallDetailes [4].GetComponent<Animator>().SetTrigger("BallOver");
 	}
 
-	void _6()
+	void ShowBall6()
 	{
 		BallDetailes [5].GetComponent<SpriteRenderer> ().enabled = true;
 		BallDetailes [5].GetComponent<Animator>().SetTrigger("BallOver");

@@ -15,7 +15,7 @@ public class LoseGame : MonoBehaviour
 	public static bool QuaterFinal;
 	public static bool SemiFinal;
 	public static bool Final;
-	public static bool flag;
+	public static bool ResultDecided;
 	public TextMesh XP_Lose;
 	public TextMesh XP_Won;
 	public TextMesh XP_Quater;
@@ -29,7 +29,7 @@ public class LoseGame : MonoBehaviour
 	{
 		GameOver = false;
 		HideScreen = false;
-		flag = false;
+		ResultDecided = false;
 		XP_Count = PlayerPrefs.GetInt("XP_Count");
 		XP_AnimCount = XP_Count;
 	}
@@ -40,10 +40,10 @@ public class LoseGame : MonoBehaviour
 		{
 			if(Score.Run<Score.Target)
 			{
-				if(!flag)
+				if(!ResultDecided)
 				{	
 					GameOver = true;
-					flag = true;
+					ResultDecided = true;
 					Invoke("LoseScreen",2);
 				}
 			}
@@ -53,10 +53,10 @@ public class LoseGame : MonoBehaviour
 		{
 			if(Score.Run>=Score.Target)
 			{
-				if(!flag)
+				if(!ResultDecided)
 				{
 					GameOver = true;
-					flag = true;
+					ResultDecided = true;
 					print("Won");
 					Invoke("WonScreen",2);
 				} 

@@ -9,7 +9,7 @@ public class PlayButton : MonoBehaviour
 		LoseGame.QuaterFinal = false;
 		LoseGame.SemiFinal = false;
 		LoseGame.Final = false;
-		LoseGame.flag = false;
+		LoseGame.ResultDecided = false;
 		LoseGame.LeagueMatchWon = 0;
 	}
 

@@ -27,9 +27,9 @@ public class Score : MonoBehaviour
 
 		if(Target>400+50)
 		{
-			int val = Target % 100;
-			int val2 = Target - val - 400;
-			Target = Target - val2;
+			int lastTwoDigits = Target % 100;
+			int excess = Target - lastTwoDigits - 400;
+			Target = Target - excess;
 			Run = InitialScore.InitialRun = Target-((int)Random.Range((XPButton.currentLevel*2.5f)*SelectOvers.OverSelected,(XPButton.currentLevel*3.5f)*SelectOvers.OverSelected));
 		}
 	}
